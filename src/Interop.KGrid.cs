@@ -238,6 +238,12 @@ namespace KGrid {
         void set_ColumnLocked([In()] int ColNumber, [In()] bool p1);
     }
     
+    [Guid("053CBAEC-A537-48A7-97DB-252F2767696D")]
+    [CoClass(typeof(MKGridClass))]
+    [ComImport()]
+    public interface MKGrid : _MKGrid, __MKGrid_Event {
+    }
+    
     [ComVisible(false)]
     public delegate void __MKGrid_ClickEventHandler();
     
@@ -393,6 +399,39 @@ namespace KGrid {
         [PreserveSig()]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void SelChange();
+    }
+    
+    [ComEventInterface(typeof(__MKGrid), typeof(__MKGrid_EventProvider))]
+    [ComVisible(false)]
+    public interface __MKGrid_Event {
+        
+        event __MKGrid_ClickEventHandler Click;
+        
+        event __MKGrid_CompareEventHandler Compare;
+        
+        event __MKGrid_DblClickEventHandler DblClick;
+        
+        event __MKGrid_EnterCellEventHandler EnterCell;
+        
+        event __MKGrid_KeyDownEventHandler KeyDown;
+        
+        event __MKGrid_KeyPressEventHandler KeyPress;
+        
+        event __MKGrid_KeyUpEventHandler KeyUp;
+        
+        event __MKGrid_LeaveCellEventHandler LeaveCell;
+        
+        event __MKGrid_MouseDownEventHandler MouseDown;
+        
+        event __MKGrid_MouseMoveEventHandler MouseMove;
+        
+        event __MKGrid_MouseUpEventHandler MouseUp;
+        
+        event __MKGrid_RowColChangeEventHandler RowColChange;
+        
+        event __MKGrid_ScrollEventHandler Scroll;
+        
+        event __MKGrid_SelChangeEventHandler SelChange;
     }
     
     [Guid("478E9578-52A2-4860-8511-AB51847EFA8E")]

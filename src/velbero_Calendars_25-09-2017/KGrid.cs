@@ -8,6 +8,8 @@ namespace KGrid
     [ComImport]
     public class MKGridClass : _MKGrid, MKGrid, __MKGrid_Event
     {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void _VtblGap7_482();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030050)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetNewTable([In, MarshalAs(UnmanagedType.BStr), Out] ref string TheDataFile);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030052)]
@@ -110,5 +112,33 @@ namespace KGrid
 
         [TypeLibFunc((short) 0x400), SpecialName, MethodImpl(MethodImplOptions.InternalCall), DispId(0x68030011)]
         public virtual extern void set_ColumnLocked([In] int ColNumber, [In] bool p1);
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event __MKGrid_ClickEventHandler Click;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event __MKGrid_CompareEventHandler Compare;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event __MKGrid_DblClickEventHandler DblClick;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event __MKGrid_EnterCellEventHandler EnterCell;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event __MKGrid_KeyDownEventHandler KeyDown;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event __MKGrid_KeyPressEventHandler KeyPress;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event __MKGrid_KeyUpEventHandler KeyUp;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event __MKGrid_LeaveCellEventHandler LeaveCell;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event __MKGrid_MouseDownEventHandler MouseDown;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event __MKGrid_MouseMoveEventHandler MouseMove;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event __MKGrid_MouseUpEventHandler MouseUp;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event __MKGrid_RowColChangeEventHandler RowColChange;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event __MKGrid_ScrollEventHandler Scroll;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event __MKGrid_SelChangeEventHandler SelChange;
     }
 }

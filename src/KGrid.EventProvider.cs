@@ -89,7 +89,12 @@ namespace KGrid
             remove { remove_Click(value); }
         }
 
-        public void Finalize()
+        ~__MKGrid_EventProvider()
+        {
+            Cleanup();
+        }
+
+        private void Cleanup()
         {
             lock (this)
             {

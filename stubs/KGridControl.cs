@@ -55,6 +55,9 @@ namespace KGrid
         // The native object: its vtable, then a handle to this control.
         private readonly IntPtr m_ConnectionPoint;
 
+        // Kept, like the native object, for the whole run: Mono finalizes a wrapper and the provider that calls it in no order.
+        private object m_Wrapper;
+
         private int m_LastCookie;
 
         private int m_References;
@@ -83,6 +86,7 @@ namespace KGrid
             if (riid != typeof(__MKGrid).GUID)
                 Marshal.ThrowExceptionForHR(CONNECT_E_NOCONNECTION);
             ppCP = (UCOMIConnectionPoint)Marshal.GetObjectForIUnknown(m_ConnectionPoint);
+            m_Wrapper = ppCP;
         }
 
         public void EnumConnectionPoints(out UCOMIEnumConnectionPoints ppEnum)

@@ -1,6 +1,7 @@
 namespace KGrid.Tests
 {
     using System;
+    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using Xunit;
 
@@ -9,6 +10,7 @@ namespace KGrid.Tests
         private readonly KGridControl control = new KGridControl();
 
         // The runtime's part: the provider named by __MKGrid_Event's ComEventInterface, made on the control.
+        // A test disposes of the providers it leaves advised: at exit Mono finalizes them after the wrapper they call.
         private __MKGrid_Event Events()
         {
             Type provider = ((ComEventInterfaceAttribute)typeof(__MKGrid_Event)
@@ -35,6 +37,7 @@ namespace KGrid.Tests
             Assert.Equal(1, keys);
             Assert.Equal(1, clicks);
             Assert.Equal((short)'K', key);
+            ((IDisposable)events).Dispose();
         }
 
         [Fact]
@@ -60,6 +63,7 @@ namespace KGrid.Tests
             events.Click += firstHandler;
             Assert.Single(control.Sinks).Click();
             Assert.Equal(1, first);
+            ((IDisposable)events).Dispose();
         }
 
         [Fact]
@@ -75,6 +79,18 @@ namespace KGrid.Tests
 
             ((IDisposable)events).Dispose();
             ((IDisposable)Events()).Dispose();
+
+            SubscribeAndDrop();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Empty(control.Sinks);
+            Assert.Equal(0, control.References);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SubscribeAndDrop()
+        {
+            Events().Click += () => { };
         }
     }
 }

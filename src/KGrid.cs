@@ -207,7 +207,7 @@ namespace KGrid
         {
             lock (this)
             {
-                int nCount = m_aEventSinkHelpers.Count;
+                int nCount = m_aEventSinkHelpers != null ? m_aEventSinkHelpers.Count : 0;
                 for (int i = 0; i < nCount; i++)
                 {
                     __MKGrid_SinkHelper eventSinkHelper = (__MKGrid_SinkHelper)m_aEventSinkHelpers[i];
@@ -246,7 +246,7 @@ namespace KGrid
         {
             lock (this)
             {
-                int nCount = m_aEventSinkHelpers.Count;
+                int nCount = m_aEventSinkHelpers != null ? m_aEventSinkHelpers.Count : 0;
                 for (int i = 0; i < nCount; i++)
                 {
                     __MKGrid_SinkHelper eventSinkHelper = (__MKGrid_SinkHelper)m_aEventSinkHelpers[i];
@@ -285,7 +285,7 @@ namespace KGrid
         {
             lock (this)
             {
-                int nCount = m_aEventSinkHelpers.Count;
+                int nCount = m_aEventSinkHelpers != null ? m_aEventSinkHelpers.Count : 0;
                 for (int i = 0; i < nCount; i++)
                 {
                     __MKGrid_SinkHelper eventSinkHelper = (__MKGrid_SinkHelper)m_aEventSinkHelpers[i];
@@ -324,7 +324,7 @@ namespace KGrid
         {
             lock (this)
             {
-                int nCount = m_aEventSinkHelpers.Count;
+                int nCount = m_aEventSinkHelpers != null ? m_aEventSinkHelpers.Count : 0;
                 for (int i = 0; i < nCount; i++)
                 {
                     __MKGrid_SinkHelper eventSinkHelper = (__MKGrid_SinkHelper)m_aEventSinkHelpers[i];
@@ -363,7 +363,7 @@ namespace KGrid
         {
             lock (this)
             {
-                int nCount = m_aEventSinkHelpers.Count;
+                int nCount = m_aEventSinkHelpers != null ? m_aEventSinkHelpers.Count : 0;
                 for (int i = 0; i < nCount; i++)
                 {
                     __MKGrid_SinkHelper eventSinkHelper = (__MKGrid_SinkHelper)m_aEventSinkHelpers[i];
@@ -402,7 +402,7 @@ namespace KGrid
         {
             lock (this)
             {
-                int nCount = m_aEventSinkHelpers.Count;
+                int nCount = m_aEventSinkHelpers != null ? m_aEventSinkHelpers.Count : 0;
                 for (int i = 0; i < nCount; i++)
                 {
                     __MKGrid_SinkHelper eventSinkHelper = (__MKGrid_SinkHelper)m_aEventSinkHelpers[i];
@@ -441,7 +441,7 @@ namespace KGrid
         {
             lock (this)
             {
-                int nCount = m_aEventSinkHelpers.Count;
+                int nCount = m_aEventSinkHelpers != null ? m_aEventSinkHelpers.Count : 0;
                 for (int i = 0; i < nCount; i++)
                 {
                     __MKGrid_SinkHelper eventSinkHelper = (__MKGrid_SinkHelper)m_aEventSinkHelpers[i];
@@ -480,7 +480,7 @@ namespace KGrid
         {
             lock (this)
             {
-                int nCount = m_aEventSinkHelpers.Count;
+                int nCount = m_aEventSinkHelpers != null ? m_aEventSinkHelpers.Count : 0;
                 for (int i = 0; i < nCount; i++)
                 {
                     __MKGrid_SinkHelper eventSinkHelper = (__MKGrid_SinkHelper)m_aEventSinkHelpers[i];
@@ -519,7 +519,7 @@ namespace KGrid
         {
             lock (this)
             {
-                int nCount = m_aEventSinkHelpers.Count;
+                int nCount = m_aEventSinkHelpers != null ? m_aEventSinkHelpers.Count : 0;
                 for (int i = 0; i < nCount; i++)
                 {
                     __MKGrid_SinkHelper eventSinkHelper = (__MKGrid_SinkHelper)m_aEventSinkHelpers[i];
@@ -558,7 +558,7 @@ namespace KGrid
         {
             lock (this)
             {
-                int nCount = m_aEventSinkHelpers.Count;
+                int nCount = m_aEventSinkHelpers != null ? m_aEventSinkHelpers.Count : 0;
                 for (int i = 0; i < nCount; i++)
                 {
                     __MKGrid_SinkHelper eventSinkHelper = (__MKGrid_SinkHelper)m_aEventSinkHelpers[i];
@@ -597,7 +597,7 @@ namespace KGrid
         {
             lock (this)
             {
-                int nCount = m_aEventSinkHelpers.Count;
+                int nCount = m_aEventSinkHelpers != null ? m_aEventSinkHelpers.Count : 0;
                 for (int i = 0; i < nCount; i++)
                 {
                     __MKGrid_SinkHelper eventSinkHelper = (__MKGrid_SinkHelper)m_aEventSinkHelpers[i];
@@ -636,7 +636,7 @@ namespace KGrid
         {
             lock (this)
             {
-                int nCount = m_aEventSinkHelpers.Count;
+                int nCount = m_aEventSinkHelpers != null ? m_aEventSinkHelpers.Count : 0;
                 for (int i = 0; i < nCount; i++)
                 {
                     __MKGrid_SinkHelper eventSinkHelper = (__MKGrid_SinkHelper)m_aEventSinkHelpers[i];
@@ -675,7 +675,7 @@ namespace KGrid
         {
             lock (this)
             {
-                int nCount = m_aEventSinkHelpers.Count;
+                int nCount = m_aEventSinkHelpers != null ? m_aEventSinkHelpers.Count : 0;
                 for (int i = 0; i < nCount; i++)
                 {
                     __MKGrid_SinkHelper eventSinkHelper = (__MKGrid_SinkHelper)m_aEventSinkHelpers[i];
@@ -714,7 +714,7 @@ namespace KGrid
         {
             lock (this)
             {
-                int nCount = m_aEventSinkHelpers.Count;
+                int nCount = m_aEventSinkHelpers != null ? m_aEventSinkHelpers.Count : 0;
                 for (int i = 0; i < nCount; i++)
                 {
                     __MKGrid_SinkHelper eventSinkHelper = (__MKGrid_SinkHelper)m_aEventSinkHelpers[i];

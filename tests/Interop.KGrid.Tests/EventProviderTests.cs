@@ -59,6 +59,7 @@ namespace KGrid.Tests
             events.Click -= secondHandler;
             Assert.Empty(control.Sinks);
             Assert.Equal(0, control.References);
+            events.Click -= secondHandler;
 
             events.Click += firstHandler;
             Assert.Single(control.Sinks).Click();

@@ -181,10 +181,8 @@ namespace KGrid
 
         private void Init()
         {
-            System.Runtime.InteropServices.UCOMIConnectionPoint var_ConnectionPoint = null;
-            System.Guid guid = new System.Guid(new byte[] { 181, 218, 173, 161, 243, 200, 29, 73, 143, 133, 193, 128, 195, 173, 113, 163 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out var_ConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.UCOMIConnectionPoint)var_ConnectionPoint;
+            System.Guid guid = typeof(__MKGrid).GUID;
+            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -193,9 +193,7 @@ namespace KGrid
                 if (m_ConnectionPoint == null)
                     Init();
                 __MKGrid_SinkHelper eventSinkHelper = new __MKGrid_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-                eventSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 eventSinkHelper.m_SelChangeDelegate = handler;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
@@ -232,9 +230,7 @@ namespace KGrid
                 if (m_ConnectionPoint == null)
                     Init();
                 __MKGrid_SinkHelper eventSinkHelper = new __MKGrid_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-                eventSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 eventSinkHelper.m_ScrollDelegate = handler;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
@@ -271,9 +267,7 @@ namespace KGrid
                 if (m_ConnectionPoint == null)
                     Init();
                 __MKGrid_SinkHelper eventSinkHelper = new __MKGrid_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-                eventSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 eventSinkHelper.m_RowColChangeDelegate = handler;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
@@ -310,9 +304,7 @@ namespace KGrid
                 if (m_ConnectionPoint == null)
                     Init();
                 __MKGrid_SinkHelper eventSinkHelper = new __MKGrid_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-                eventSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 eventSinkHelper.m_MouseUpDelegate = handler;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
@@ -349,9 +341,7 @@ namespace KGrid
                 if (m_ConnectionPoint == null)
                     Init();
                 __MKGrid_SinkHelper eventSinkHelper = new __MKGrid_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-                eventSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 eventSinkHelper.m_MouseMoveDelegate = handler;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
@@ -388,9 +378,7 @@ namespace KGrid
                 if (m_ConnectionPoint == null)
                     Init();
                 __MKGrid_SinkHelper eventSinkHelper = new __MKGrid_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-                eventSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 eventSinkHelper.m_MouseDownDelegate = handler;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
@@ -427,9 +415,7 @@ namespace KGrid
                 if (m_ConnectionPoint == null)
                     Init();
                 __MKGrid_SinkHelper eventSinkHelper = new __MKGrid_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-                eventSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 eventSinkHelper.m_LeaveCellDelegate = handler;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
@@ -466,9 +452,7 @@ namespace KGrid
                 if (m_ConnectionPoint == null)
                     Init();
                 __MKGrid_SinkHelper eventSinkHelper = new __MKGrid_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-                eventSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 eventSinkHelper.m_KeyUpDelegate = handler;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
@@ -505,9 +489,7 @@ namespace KGrid
                 if (m_ConnectionPoint == null)
                     Init();
                 __MKGrid_SinkHelper eventSinkHelper = new __MKGrid_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-                eventSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 eventSinkHelper.m_KeyPressDelegate = handler;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
@@ -544,9 +526,7 @@ namespace KGrid
                 if (m_ConnectionPoint == null)
                     Init();
                 __MKGrid_SinkHelper eventSinkHelper = new __MKGrid_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-                eventSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 eventSinkHelper.m_KeyDownDelegate = handler;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
@@ -583,9 +563,7 @@ namespace KGrid
                 if (m_ConnectionPoint == null)
                     Init();
                 __MKGrid_SinkHelper eventSinkHelper = new __MKGrid_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-                eventSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 eventSinkHelper.m_EnterCellDelegate = handler;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
@@ -622,9 +600,7 @@ namespace KGrid
                 if (m_ConnectionPoint == null)
                     Init();
                 __MKGrid_SinkHelper eventSinkHelper = new __MKGrid_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-                eventSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 eventSinkHelper.m_DblClickDelegate = handler;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
@@ -661,9 +637,7 @@ namespace KGrid
                 if (m_ConnectionPoint == null)
                     Init();
                 __MKGrid_SinkHelper eventSinkHelper = new __MKGrid_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-                eventSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 eventSinkHelper.m_CompareDelegate = handler;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
@@ -700,9 +674,7 @@ namespace KGrid
                 if (m_ConnectionPoint == null)
                     Init();
                 __MKGrid_SinkHelper eventSinkHelper = new __MKGrid_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(eventSinkHelper, out dwCookie);
-                eventSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 eventSinkHelper.m_ClickDelegate = handler;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }

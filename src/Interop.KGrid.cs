@@ -130,44 +130,44 @@ namespace KGrid {
         void Refresh();
 
         [DispId(1745027127)]
-        [TypeLibFunc(((short)(1024)))]
+        [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string get_TextArray([In()] int Index);
 
         [DispId(1745027127)]
-        [TypeLibFunc(((short)(1024)))]
+        [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void set_TextArray([In()] int Index, [In()] [MarshalAs(UnmanagedType.BStr)] string p1);
 
         [DispId(1745027126)]
-        [TypeLibFunc(((short)(1024)))]
+        [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         GridAlignment get_ColAlignment([In()] int Index);
 
         [DispId(1745027126)]
-        [TypeLibFunc(((short)(1024)))]
+        [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void set_ColAlignment([In()] int Index, [In()] GridAlignment p1);
 
         [DispId(1745027125)]
-        [TypeLibFunc(((short)(1024)))]
+        [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         GridAlignment get_ColAlignmentFixed([In()] int Index);
 
         [DispId(1745027125)]
-        [TypeLibFunc(((short)(1024)))]
+        [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void set_ColAlignmentFixed([In()] int Index, [In()] GridAlignment p1);
 
         [DispId(1745027124)]
-        [TypeLibFunc(((short)(1024)))]
+        [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string get_TextMatrix([In()] int New_Row, [In()] int New_Col);
 
         [DispId(1745027124)]
-        [TypeLibFunc(((short)(1024)))]
+        [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void set_TextMatrix(
                 [In()] int New_Row, 
@@ -187,23 +187,23 @@ namespace KGrid {
         bool get_RowIsVisible([In()] int Index);
 
         [DispId(1745027118)]
-        [TypeLibFunc(((short)(1024)))]
+        [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         int get_ColWidth([In()] int New_Col);
 
         [DispId(1745027117)]
-        [TypeLibFunc(((short)(1024)))]
+        [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string get_ColHeaderText([In()] int New_Col);
 
         [DispId(1745027118)]
-        [TypeLibFunc(((short)(1024)))]
+        [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void set_ColWidth([In()] int New_Col, [In()] int p1);
 
         [DispId(1745027117)]
-        [TypeLibFunc(((short)(1024)))]
+        [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void set_ColHeaderText(
                 [In()] int New_Col, 
@@ -218,22 +218,22 @@ namespace KGrid {
         bool get_ColIsVisible([In()] int Index);
 
         [DispId(1745027090)]
-        [TypeLibFunc(((short)(1024)))]
+        [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         bool get_ColumnHidden([In()] int ColNumber);
 
         [DispId(1745027090)]
-        [TypeLibFunc(((short)(1024)))]
+        [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void set_ColumnHidden([In()] int ColNumber, [In()] bool p1);
 
         [DispId(1745027089)]
-        [TypeLibFunc(((short)(1024)))]
+        [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         bool get_ColumnLocked([In()] int ColNumber);
 
         [DispId(1745027089)]
-        [TypeLibFunc(((short)(1024)))]
+        [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void set_ColumnLocked([In()] int ColNumber, [In()] bool p1);
     }
@@ -308,7 +308,7 @@ namespace KGrid {
     [TypeLibType(((short)(4240)))]
     [Guid("A1ADDAB5-C8F3-491D-8F85-C180C3AD71A3")]
     [ComImport()]
-    [InterfaceType(((short)(2)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface __MKGrid {
         
         [DispId(1)]

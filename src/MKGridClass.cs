@@ -4,7 +4,7 @@ namespace KGrid
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ClassInterface((short) 0), TypeLibType((short) 0x20), ComSourceInterfaces("KGrid.__MKGrid\0\0"), Guid("1251544B-41A2-42E3-B18F-537EE0C703CF")]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FControl), ComSourceInterfaces("KGrid.__MKGrid\0\0"), Guid("1251544B-41A2-42E3-B18F-537EE0C703CF")]
     [ComImport]
     public class MKGridClass : _MKGrid, MKGrid, __MKGrid_Event
     {
@@ -62,25 +62,25 @@ namespace KGrid
         public virtual extern void SaveRecord();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x600300b7)]
         public virtual extern void Refresh();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x68030037), TypeLibFunc((short) 0x400)][return: MarshalAs(UnmanagedType.BStr)]
+        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x68030037), TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string get_TextArray([In] int Index);
 
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, TypeLibFunc((short) 0x400), DispId(0x68030037)]
+        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, TypeLibFunc(TypeLibFuncFlags.FNonBrowsable), DispId(0x68030037)]
         public virtual extern void set_TextArray([In] int Index, [In, MarshalAs(UnmanagedType.BStr)] string p1);
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, TypeLibFunc((short) 0x400), DispId(0x68030036)]
+        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, TypeLibFunc(TypeLibFuncFlags.FNonBrowsable), DispId(0x68030036)]
         public virtual extern GridAlignment get_ColAlignment([In] int Index);
 
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, TypeLibFunc((short) 0x400), DispId(0x68030036)]
+        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, TypeLibFunc(TypeLibFuncFlags.FNonBrowsable), DispId(0x68030036)]
         public virtual extern void set_ColAlignment([In] int Index, [In] GridAlignment p1);
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, TypeLibFunc((short) 0x400), DispId(0x68030035)]
+        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, TypeLibFunc(TypeLibFuncFlags.FNonBrowsable), DispId(0x68030035)]
         public virtual extern GridAlignment get_ColAlignmentFixed([In] int Index);
 
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x68030035), TypeLibFunc((short) 0x400)]
+        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x68030035), TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         public virtual extern void set_ColAlignmentFixed([In] int Index, [In] GridAlignment p1);
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x68030034), TypeLibFunc((short) 0x400)][return: MarshalAs(UnmanagedType.BStr)]
+        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x68030034), TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string get_TextMatrix([In] int New_Row, [In] int New_Col);
 
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, TypeLibFunc((short) 0x400), DispId(0x68030034)]
+        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, TypeLibFunc(TypeLibFuncFlags.FNonBrowsable), DispId(0x68030034)]
         public virtual extern void set_TextMatrix([In] int New_Row, [In] int New_Col, [In, MarshalAs(UnmanagedType.BStr)] string p2);
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x68030033)]
         public virtual extern void set_RowHeight([In] int Index, [In] int p1);
@@ -88,29 +88,29 @@ namespace KGrid
         public virtual extern int get_RowHeight([In] int Index);
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x68030032)]
         public virtual extern bool get_RowIsVisible([In] int Index);
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x6803002e), TypeLibFunc((short) 0x400)]
+        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x6803002e), TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         public virtual extern int get_ColWidth([In] int New_Col);
 
-        [TypeLibFunc((short) 0x400), SpecialName, DispId(0x6803002e), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable), SpecialName, DispId(0x6803002e), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void set_ColWidth([In] int New_Col, [In] int p1);
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, TypeLibFunc((short) 0x400), DispId(0x6803002d)][return: MarshalAs(UnmanagedType.BStr)]
+        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, TypeLibFunc(TypeLibFuncFlags.FNonBrowsable), DispId(0x6803002d)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string get_ColHeaderText([In] int New_Col);
 
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x6803002d), TypeLibFunc((short) 0x400)]
+        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x6803002d), TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         public virtual extern void set_ColHeaderText([In] int New_Col, [In, MarshalAs(UnmanagedType.BStr)] string p1);
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x68030021)]
         public virtual extern short get_ComboListCount([In] int NewCol);
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x6803001b)]
         public virtual extern bool get_ColIsVisible([In] int Index);
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, TypeLibFunc((short) 0x400), DispId(0x68030012)]
+        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, TypeLibFunc(TypeLibFuncFlags.FNonBrowsable), DispId(0x68030012)]
         public virtual extern bool get_ColumnHidden([In] int ColNumber);
 
-        [TypeLibFunc((short) 0x400), SpecialName, DispId(0x68030012), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable), SpecialName, DispId(0x68030012), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void set_ColumnHidden([In] int ColNumber, [In] bool p1);
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x68030011), TypeLibFunc((short) 0x400)]
+        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x68030011), TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)]
         public virtual extern bool get_ColumnLocked([In] int ColNumber);
 
-        [TypeLibFunc((short) 0x400), SpecialName, MethodImpl(MethodImplOptions.InternalCall), DispId(0x68030011)]
+        [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable), SpecialName, MethodImpl(MethodImplOptions.InternalCall), DispId(0x68030011)]
         public virtual extern void set_ColumnLocked([In] int ColNumber, [In] bool p1);
         [method: MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern event __MKGrid_ClickEventHandler Click;
